@@ -1,0 +1,1 @@
+<%@ Page Language="C#" MasterPageFile="~/MasterPage.master" CodeFile="PatchBrowse.aspx.cs" Inherits="PatchBrowse" %>
