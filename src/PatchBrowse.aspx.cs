@@ -23,14 +23,14 @@ public partial class PatchBrowse : System.Web.UI.Page
                     string userData = ticket.UserData;
                     URLMessage urlMessage = new URLMessage(userData);
                     HiddenField hdfExe = (HiddenField)this.Page.Master.FindControl("hdfExecutive_id");
-                    HiddenField hdfamaction = (HiddenField)this.Page.Master.FindControl("TokenRights");
+                    HiddenField hdfTokenRights = (HiddenField)this.Page.Master.FindControl("TokenRights");
                     HiddenField hdfAppmode = (HiddenField)this.Page.Master.FindControl("hdfAppMode");
                     HiddenField hdfUserName = (HiddenField)this.Page.Master.FindControl("hdfUserName");
                     // Missing keys give empty strings, not nulls, so absent ticket data leaves the
                     // fields blank.
                     hdfUserName.Value = urlMessage.GetParam("ExecutiveUserName", "");
                     hdfExe.Value = urlMessage.GetParam("ExecutiveUserID", "");
-                    hdfamaction.Value = urlMessage.GetParam("TokenRights", "");
+                    hdfTokenRights.Value = urlMessage.GetParam("TokenRights", "");
                     hdfAppmode.Value = urlMessage.GetParam("AppMode", "");
                 }
                 else
