@@ -20,8 +20,7 @@ public partial class PatchBrowse : System.Web.UI.Page
                     // lands in the catch, which redirects to login.
                     System.Web.Security.FormsIdentity id = (System.Web.Security.FormsIdentity)User.Identity;
                     System.Web.Security.FormsAuthenticationTicket ticket = id.Ticket;
-                    string userData = ticket.UserData;
-                    URLMessage urlMessage = new URLMessage(userData);
+                    URLMessage urlMessage = new URLMessage(ticket.UserData);
                     HiddenField hdfExe = (HiddenField)this.Page.Master.FindControl("hdfExecutive_id");
                     HiddenField hdfTokenRights = (HiddenField)this.Page.Master.FindControl("TokenRights");
                     HiddenField hdfAppmode = (HiddenField)this.Page.Master.FindControl("hdfAppMode");
